@@ -1,0 +1,10 @@
+using System;
+using System.Collections.Concurrent;
+using Starward.HPatch.Algorithms;
+
+namespace Starward.HPatch.IO;
+
+/// <summary>
+/// Random-access source of the old file. Read must fill the whole destination from offset.
+/// </summary>
+internal interface IOldInput { long Length { get; } void Read(long offset, Span<byte> destination); }
