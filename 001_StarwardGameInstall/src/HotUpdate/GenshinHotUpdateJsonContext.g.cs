@@ -400,7 +400,7 @@ namespace Starward.GameInstall.HotUpdate
                 IsPublic = true,
                 IsVirtual = false,
                 DeclaringType = typeof(global::Starward.GameInstall.HotUpdate.CutsceneDispatchInfo),
-                Converter = ExpandConverter(typeof(global::Starward.Core.ServerRegion), new global::System.Text.Json.Serialization.JsonStringEnumConverter<global::Starward.Core.ServerRegion>(), options),
+                Converter = (global::System.Text.Json.Serialization.JsonConverter<global::Starward.Core.ServerRegion>)ExpandConverter(typeof(global::Starward.Core.ServerRegion), new global::System.Text.Json.Serialization.JsonStringEnumConverter<global::Starward.Core.ServerRegion>(), options),
                 Getter = static obj => ((global::Starward.GameInstall.HotUpdate.CutsceneDispatchInfo)obj).Region,
                 Setter = static (obj, value) => ((global::Starward.GameInstall.HotUpdate.CutsceneDispatchInfo)obj).Region = value,
                 IgnoreCondition = null,

@@ -1,0 +1,8 @@
+namespace Starward.Core;
+
+public enum ServerRegion
+{
+    China,
+
+    Global,
+}

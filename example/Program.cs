@@ -1,0 +1,48 @@
+using Google.Protobuf;
+using Starward.GameInstall;
+using Starward.GameInstall.HotUpdate;
+using System.Text.Json;
+
+// One verb a part: dotnet run --project example -- VERB ARGS
+return args switch
+{
+    ["gameid", var file] => GameId(file),
+    ["hotupdate", var type, var file] => Reserialize(GenshinHotUpdateJsonContext.Default, HotUpdateType(type), file),
+    _ => Usage(),
+};
+
+static int GameId(string file)
+{
+    var message = JsonParser.Default.Parse<GameIdDTO>(File.ReadAllText(file));
+    byte[] bytes = message.ToByteArray();
+    Console.WriteLine(Convert.ToHexString(bytes));
+    Console.WriteLine(GameIdDTO.Parser.ParseFrom(bytes));
+    return 0;
+}
+
+static Type HotUpdateType(string name) => name switch
+{
+    nameof(CutsceneCollection) => typeof(CutsceneCollection),
+    nameof(QueryCurRegionResponse) => typeof(QueryCurRegionResponse),
+    nameof(HotPatchItem) => typeof(HotPatchItem),
+    nameof(DownloadPref) => typeof(DownloadPref),
+    nameof(PatchNodeVersionItem) => typeof(PatchNodeVersionItem),
+    _ => throw new ArgumentException($"Unknown type: {name}"),
+};
+
+static int Reserialize(System.Text.Json.Serialization.JsonSerializerContext context, Type type, string file)
+{
+    object? value = JsonSerializer.Deserialize(File.ReadAllText(file), type, context);
+    Console.WriteLine(JsonSerializer.Serialize(value, type, context));
+    return 0;
+}
+
+static int Usage()
+{
+    Console.Error.WriteLine("""
+        usage: dotnet run --project example -- VERB ARGS
+          gameid FILE               GameIdDTO from protobuf JSON: binary hex, then parsed back
+          hotupdate TYPE FILE       CutsceneCollection, QueryCurRegionResponse, HotPatchItem, DownloadPref, PatchNodeVersionItem
+        """);
+    return 2;
+}
