@@ -1,6 +1,7 @@
 using Google.Protobuf;
 using Starward.GameInstall;
 using Starward.GameInstall.HotUpdate;
+using Starward.HPatch;
 using System.Text.Json;
 
 // One verb a part: dotnet run --project example -- VERB ARGS
@@ -8,6 +9,7 @@ return args switch
 {
     ["gameid", var file] => GameId(file),
     ["hotupdate", var type, var file] => Reserialize(GenshinHotUpdateJsonContext.Default, HotUpdateType(type), file),
+    ["patch", var oldFile, var diffFile, var newFile] => await Patch(oldFile, diffFile, newFile),
     _ => Usage(),
 };
 
@@ -17,6 +19,13 @@ static int GameId(string file)
     byte[] bytes = message.ToByteArray();
     Console.WriteLine(Convert.ToHexString(bytes));
     Console.WriteLine(GameIdDTO.Parser.ParseFrom(bytes));
+    return 0;
+}
+
+static async Task<int> Patch(string oldFile, string diffFile, string newFile)
+{
+    await Patcher.ApplyPatchAsync(oldFile, diffFile, newFile);
+    Console.WriteLine($"{newFile}: {new FileInfo(newFile).Length} bytes");
     return 0;
 }
 
@@ -43,6 +52,7 @@ static int Usage()
         usage: dotnet run --project example -- VERB ARGS
           gameid FILE               GameIdDTO from protobuf JSON: binary hex, then parsed back
           hotupdate TYPE FILE       CutsceneCollection, QueryCurRegionResponse, HotPatchItem, DownloadPref, PatchNodeVersionItem
+          patch OLD DIFF NEW        applies an HDIFF13, HDIFFSF20 or legacy diff to OLD and writes NEW
         """);
     return 2;
 }

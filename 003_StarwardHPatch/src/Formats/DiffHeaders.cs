@@ -150,18 +150,18 @@ internal static class DiffHeaderReader
         if (!string.Equals(ReadCString(data, ref position, 38, 264), "HDIFFSF20", StringComparison.Ordinal))
             throw new InvalidDataException("Not an HDIFFSF20 diff.");
         var compression = CompressionTypes.Parse(ReadCString(data, ref position, 0, 264));
-        var newSize = ToSize(Varint.Read(data, ref position), "size");
-        var oldSize = ToSize(Varint.Read(data, ref position), "size");
-        var coverCount = ToSize(Varint.Read(data, ref position), "size");
-        var stepMemSize = ToSize(Varint.Read(data, ref position), "size");
-        var uncompressedSize = ToSize(Varint.Read(data, ref position), "size");
-        var compressedSize = ToSize(Varint.Read(data, ref position), "size");
+        var newSize = ToSize(Varint.Read(data, ref position, 0), "size");
+        var oldSize = ToSize(Varint.Read(data, ref position, 0), "size");
+        var coverCount = ToSize(Varint.Read(data, ref position, 0), "size");
+        var stepMemSize = ToSize(Varint.Read(data, ref position, 0), "size");
+        var uncompressedSize = ToSize(Varint.Read(data, ref position, 0), "size");
+        var compressedSize = ToSize(Varint.Read(data, ref position, 0), "size");
         consumed = position;
         return CreateHdiffSf20(position, diffLength, newSize, oldSize, coverCount, stepMemSize, uncompressedSize,
             compressedSize, compression);
     }
 
-    private static string ReadCString(ReadOnlySpan<byte> data, ref int position, byte terminator, int maxLength)
+    internal static string ReadCString(ReadOnlySpan<byte> data, ref int position, byte terminator, int maxLength)
     {
         var start = position;
         // The limit stops at whichever comes first, the end of the buffer or maxLength. If no

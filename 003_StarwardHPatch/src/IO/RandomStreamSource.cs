@@ -24,6 +24,19 @@ internal sealed class RandomStreamSource
         Length   = length;
     }
 
+    /// <summary>
+    /// Reads through the file handle; isAsync says whether the handle was opened for asynchronous
+    /// I/O.
+    /// </summary>
+    public RandomStreamSource(SafeFileHandle handle, bool isAsync, long start, long length)
+    {
+        _stream = Stream.Null;
+        _handle = handle;
+        _handleIsAsync = isAsync;
+        _start = start;
+        Length = length;
+    }
+
     public long Length { get; }
 
     /// <summary>
