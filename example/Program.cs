@@ -2,6 +2,8 @@ using Google.Protobuf;
 using Starward.GameInstall;
 using Starward.GameInstall.HotUpdate;
 using Starward.HPatch;
+using Starward.Setup.Core;
+using Starward.Setup.Core.Github;
 using System.Text.Json;
 
 // One verb a part: dotnet run --project example -- VERB ARGS
@@ -9,6 +11,7 @@ return args switch
 {
     ["gameid", var file] => GameId(file),
     ["hotupdate", var type, var file] => Reserialize(GenshinHotUpdateJsonContext.Default, HotUpdateType(type), file),
+    ["release", var type, var file] => Reserialize(ReleaseJsonContext.Default, ReleaseType(type), file),
     ["patch", var oldFile, var diffFile, var newFile] => await Patch(oldFile, diffFile, newFile),
     _ => Usage(),
 };
@@ -39,6 +42,16 @@ static Type HotUpdateType(string name) => name switch
     _ => throw new ArgumentException($"Unknown type: {name}"),
 };
 
+static Type ReleaseType(string name) => name switch
+{
+    nameof(ReleaseInfo) => typeof(ReleaseInfo),
+    nameof(ReleaseManifest) => typeof(ReleaseManifest),
+    nameof(GithubRelease) => typeof(GithubRelease),
+    "GithubReleases" => typeof(List<GithubRelease>),
+    nameof(GithubMarkdownRequest) => typeof(GithubMarkdownRequest),
+    _ => throw new ArgumentException($"Unknown type: {name}"),
+};
+
 static int Reserialize(System.Text.Json.Serialization.JsonSerializerContext context, Type type, string file)
 {
     object? value = JsonSerializer.Deserialize(File.ReadAllText(file), type, context);
@@ -52,6 +65,7 @@ static int Usage()
         usage: dotnet run --project example -- VERB ARGS
           gameid FILE               GameIdDTO from protobuf JSON: binary hex, then parsed back
           hotupdate TYPE FILE       CutsceneCollection, QueryCurRegionResponse, HotPatchItem, DownloadPref, PatchNodeVersionItem
+          release TYPE FILE         ReleaseInfo, ReleaseManifest, GithubRelease, GithubReleases (a list), GithubMarkdownRequest
           patch OLD DIFF NEW        applies an HDIFF13, HDIFFSF20 or legacy diff to OLD and writes NEW
         """);
     return 2;

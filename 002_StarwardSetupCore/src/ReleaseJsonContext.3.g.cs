@@ -17,13 +17,8 @@ namespace Starward.Setup.Core
     [JsonSerializable(typeof(global::Starward.Setup.Core.Github.GithubRelease))]
     [JsonSerializable(typeof(List<global::Starward.Setup.Core.Github.GithubRelease>))]
     [JsonSerializable(typeof(global::Starward.Setup.Core.Github.GithubMarkdownRequest))]
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Text.Json.SourceGeneration", "11.0.15.3018")]
     internal partial class ReleaseJsonContext : JsonSerializerContext, IJsonTypeInfoResolver
     {
-        private JsonTypeInfo<global::Starward.Setup.Core.Github.GithubMarkdownRequest?>? _GithubMarkdownRequest;
-
-        private JsonTypeInfo<global::Starward.Setup.Core.Github.GithubRelease?>? _GithubRelease;
-
         private static readonly JsonEncodedText PropName_url = global::System.Text.Json.JsonEncodedText.Encode("url");
 
         private static readonly JsonEncodedText PropName_id = global::System.Text.Json.JsonEncodedText.Encode("id");
@@ -65,11 +60,6 @@ namespace Starward.Setup.Core
         private static readonly JsonEncodedText PropName_mode = global::System.Text.Json.JsonEncodedText.Encode("mode");
 
         private static readonly JsonEncodedText PropName_context = global::System.Text.Json.JsonEncodedText.Encode("context");
-
-        public JsonTypeInfo<global::Starward.Setup.Core.Github.GithubAuthor> GithubAuthor
-        {
-            get;
-        }
 
         private void GithubAuthorSerializeHandler(Utf8JsonWriter writer, global::Starward.Setup.Core.Github.GithubAuthor? value)
         {

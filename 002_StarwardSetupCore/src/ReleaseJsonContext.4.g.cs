@@ -13,7 +13,6 @@ namespace Starward.Setup.Core
     /// • <see cref="global::Starward.Setup.Core.ReleaseManifest"/> <br/>
     ///
     /// </summary>
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Text.Json.SourceGeneration", "11.0.15.3018")]
     [global::System.Text.Json.Serialization.JsonSerializable(typeof(global::Starward.Setup.Core.ReleaseInfo))]
     [global::System.Text.Json.Serialization.JsonSerializable(typeof(global::Starward.Setup.Core.ReleaseManifest))]
     [global::System.Text.Json.Serialization.JsonSerializable(typeof(global::Starward.Setup.Core.Github.GithubRelease))]
@@ -21,22 +20,8 @@ namespace Starward.Setup.Core
     [global::System.Text.Json.Serialization.JsonSerializable(typeof(global::Starward.Setup.Core.Github.GithubMarkdownRequest))]
     internal partial class ReleaseJsonContext : global::System.Text.Json.Serialization.JsonSerializerContext, global::System.Text.Json.Serialization.Metadata.IJsonTypeInfoResolver
     {
-        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Starward.Setup.Core.Github.GithubUploader> _GithubUploader;
-
-        /// <summary>
-        /// Defines the source generated JSON serialization contract metadata for a given type.
-        /// </summary>
-        public global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Starward.Setup.Core.Github.GithubRelease> GithubRelease
-        {
-            get;
-        }
-
-        private static readonly global::System.Text.Json.JsonEncodedText PropName_url = global::System.Text.Json.JsonEncodedText.Encode("url");
-        private static readonly global::System.Text.Json.JsonEncodedText PropName_id = global::System.Text.Json.JsonEncodedText.Encode("id");
-        private static readonly global::System.Text.Json.JsonEncodedText PropName_node_id = global::System.Text.Json.JsonEncodedText.Encode("node_id");
         private static readonly global::System.Text.Json.JsonEncodedText PropName_name = global::System.Text.Json.JsonEncodedText.Encode("name");
         private static readonly global::System.Text.Json.JsonEncodedText PropName_created_at = global::System.Text.Json.JsonEncodedText.Encode("created_at");
-        private static readonly global::System.Text.Json.JsonEncodedText PropName_html_url = global::System.Text.Json.JsonEncodedText.Encode("html_url");
         private static readonly global::System.Text.Json.JsonEncodedText PropName_assets_url = global::System.Text.Json.JsonEncodedText.Encode("assets_url");
         private static readonly global::System.Text.Json.JsonEncodedText PropName_upload_url = global::System.Text.Json.JsonEncodedText.Encode("upload_url");
         private static readonly global::System.Text.Json.JsonEncodedText PropName_tarball_url = global::System.Text.Json.JsonEncodedText.Encode("tarball_url");

@@ -1,0 +1,8 @@
+namespace Starward.Setup.Core;
+
+public enum InstallType
+{
+    Portable,
+
+    Setup,
+}
