@@ -2,6 +2,7 @@ using Google.Protobuf;
 using Starward.GameInstall;
 using Starward.GameInstall.HotUpdate;
 using Starward.HPatch;
+using Starward.RPC.Update.Metadata;
 using Starward.Setup.Core;
 using Starward.Setup.Core.Github;
 using System.Text.Json;
@@ -12,6 +13,7 @@ return args switch
     ["gameid", var file] => GameId(file),
     ["hotupdate", var type, var file] => Reserialize(GenshinHotUpdateJsonContext.Default, HotUpdateType(type), file),
     ["release", var type, var file] => Reserialize(ReleaseJsonContext.Default, ReleaseType(type), file),
+    ["metadata", var type, var file] => Reserialize(MetadataJsonContext.Default, MetadataType(type), file),
     ["patch", var oldFile, var diffFile, var newFile] => await Patch(oldFile, diffFile, newFile),
     _ => Usage(),
 };
@@ -52,6 +54,15 @@ static Type ReleaseType(string name) => name switch
     _ => throw new ArgumentException($"Unknown type: {name}"),
 };
 
+static Type MetadataType(string name) => name switch
+{
+    nameof(Starward.RPC.Update.ReleaseVersion) => typeof(Starward.RPC.Update.ReleaseVersion),
+    nameof(Starward.RPC.Update.Github.GithubRelease) => typeof(Starward.RPC.Update.Github.GithubRelease),
+    "GithubReleases" => typeof(List<Starward.RPC.Update.Github.GithubRelease>),
+    nameof(Starward.RPC.Update.Github.GithubMarkdownRequest) => typeof(Starward.RPC.Update.Github.GithubMarkdownRequest),
+    _ => throw new ArgumentException($"Unknown type: {name}"),
+};
+
 static int Reserialize(System.Text.Json.Serialization.JsonSerializerContext context, Type type, string file)
 {
     object? value = JsonSerializer.Deserialize(File.ReadAllText(file), type, context);
@@ -66,6 +77,7 @@ static int Usage()
           gameid FILE               GameIdDTO from protobuf JSON: binary hex, then parsed back
           hotupdate TYPE FILE       CutsceneCollection, QueryCurRegionResponse, HotPatchItem, DownloadPref, PatchNodeVersionItem
           release TYPE FILE         ReleaseInfo, ReleaseManifest, GithubRelease, GithubReleases (a list), GithubMarkdownRequest
+          metadata TYPE FILE        ReleaseVersion, GithubRelease, GithubReleases (a list), GithubMarkdownRequest
           patch OLD DIFF NEW        applies an HDIFF13, HDIFFSF20 or legacy diff to OLD and writes NEW
         """);
     return 2;

@@ -5,7 +5,7 @@ internal partial class MetadataJsonContext
     /// <summary>
     /// The default <see cref="System.Text.Json.Serialization.Metadata.JsonTypeInfo"/> for <see cref="global::Starward.RPC.Update.Github.GithubAuthor"/>.
     /// </summary>
-    public System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Starward.RPC.Update.Github.GithubAuthor> GithubAuthor { get; }
+    public System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Starward.RPC.Update.Github.GithubAuthor> GithubAuthor => _GithubAuthor ??= (System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Starward.RPC.Update.Github.GithubAuthor>)Options.GetTypeInfo(typeof(global::Starward.RPC.Update.Github.GithubAuthor));
     private System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Starward.RPC.Update.Github.GithubAuthor> Create_GithubAuthor(global::System.Text.Json.JsonSerializerOptions options)
     {
         if (!TryGetTypeInfoForRuntimeCustomConverter<global::Starward.RPC.Update.Github.GithubAuthor>(options, out System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Starward.RPC.Update.Github.GithubAuthor> jsonTypeInfo))
