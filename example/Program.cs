@@ -1,4 +1,6 @@
 using Google.Protobuf;
+using InMemoryWebView2;
+using Microsoft.Web.WebView2.Core;
 using Starward.GameInstall;
 using Starward.GameInstall.HotUpdate;
 using Starward.HPatch;
@@ -14,6 +16,7 @@ return args switch
     ["hotupdate", var type, var file] => Reserialize(GenshinHotUpdateJsonContext.Default, HotUpdateType(type), file),
     ["release", var type, var file] => Reserialize(ReleaseJsonContext.Default, ReleaseType(type), file),
     ["metadata", var type, var file] => Reserialize(MetadataJsonContext.Default, MetadataType(type), file),
+    ["webview", var uri, .. var cookies] => await WebView(uri, cookies),
     ["patch", var oldFile, var diffFile, var newFile] => await Patch(oldFile, diffFile, newFile),
     _ => Usage(),
 };
@@ -31,6 +34,20 @@ static async Task<int> Patch(string oldFile, string diffFile, string newFile)
 {
     await Patcher.ApplyPatchAsync(oldFile, diffFile, newFile);
     Console.WriteLine($"{newFile}: {new FileInfo(newFile).Length} bytes");
+    return 0;
+}
+
+static async Task<int> WebView(string uri, string[] cookies)
+{
+    // The cookie manager of the in-memory WebView2 stand-in (stubs/WebView2).
+    var manager = CoreWebView2CookieManager.FromAbi(Host.CreateCookieManager());
+    foreach (var cookie in cookies)
+    {
+        var (name, value) = cookie.IndexOf('=') is var at and >= 0 ? (cookie[..at], cookie[(at + 1)..]) : (cookie, "");
+        manager.AddOrUpdateCookie(manager.CreateCookie(name, value, new Uri(uri).Host, "/"));
+    }
+    foreach (var cookie in await manager.GetCookiesAsync(uri))
+        Console.WriteLine($"{cookie.Name}={cookie.Value}");
     return 0;
 }
 
@@ -78,6 +95,7 @@ static int Usage()
           hotupdate TYPE FILE       CutsceneCollection, QueryCurRegionResponse, HotPatchItem, DownloadPref, PatchNodeVersionItem
           release TYPE FILE         ReleaseInfo, ReleaseManifest, GithubRelease, GithubReleases (a list), GithubMarkdownRequest
           metadata TYPE FILE        ReleaseVersion, GithubRelease, GithubReleases (a list), GithubMarkdownRequest
+          webview URI NAME=VALUE... adds the cookies for URI's host, then lists those that apply to URI
           patch OLD DIFF NEW        applies an HDIFF13, HDIFFSF20 or legacy diff to OLD and writes NEW
         """);
     return 2;
