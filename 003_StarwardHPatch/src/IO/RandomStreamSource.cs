@@ -49,7 +49,7 @@ internal sealed class RandomStreamSource
         {
             while (!destination.IsEmpty)
             {
-                int read = RandomAccess.Read(_handle, destination, offset);
+                int read = RandomAccess.Read(_handle, destination, _start + offset);
                 if (read == 0) throw new InvalidDataException("Unexpected end of diff data.");
                 offset     += read;
                 destination = destination[read..];
@@ -92,7 +92,7 @@ internal sealed class RandomStreamSource
     {
         while (!destination.IsEmpty)
         {
-            int read = await RandomAccess.ReadAsync(_handle!, destination, offset, cancellationToken).ConfigureAwait(false);
+            int read = await RandomAccess.ReadAsync(_handle!, destination, _start + offset, cancellationToken).ConfigureAwait(false);
             if (read == 0) throw new InvalidDataException("Unexpected end of diff data.");
             // RandomAccess takes an explicit file offset, so the offset must move forward after
             // each partial read.
