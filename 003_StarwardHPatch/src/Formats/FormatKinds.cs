@@ -1,9 +1,3 @@
-using System.Buffers.Binary;
-using System.IO.Compression;
-using Starward.HPatch.Algorithms;
-using Starward.HPatch.Formats;
-using Starward.HPatch.IO;
-
 namespace Starward.HPatch.Formats
 {
     /// <summary>
