@@ -41,7 +41,7 @@ internal sealed class OldCache
         // The whole file is buffered when it fits the budget and stays under the largest array
         // length, so reads become plain copies.
         if (cacheBudget > 0 && source.Length > 0 && source.Length <= cacheBudget &&
-            source.Length <= 0x7fff_ffc7)
+            source.Length <= Array.MaxLength)
         {
             var exact = cache.Rent(source.Length);
             source.Read(0, exact.Span.Slice(0, (int)source.Length));
@@ -66,8 +66,7 @@ internal sealed class OldCache
     {
         if (_buffer is not null)
         {
-            var b = _buffer.Span;
-            b.Slice((int)position, destination.Length).CopyTo(destination);
+            _buffer.Span.Slice((int)position, destination.Length).CopyTo(destination);
             return;
         }
         // Reads of a whole block or more would gain nothing from caching, so they go straight to

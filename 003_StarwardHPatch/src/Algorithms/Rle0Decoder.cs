@@ -38,14 +38,14 @@ internal sealed class Rle0Decoder
             if (_zeroRemaining > 0)
             {
                 int count = (int)Math.Min(_zeroRemaining,
-                    (long)(destination.Length - produced));
+                    destination.Length - produced);
                 _zeroRemaining -= count;
                 produced += count;
             }
             else if (_valueRemaining > 0)
             {
                 int count = (int)Math.Min(_valueRemaining,
-                    (long)(destination.Length - produced));
+                    destination.Length - produced);
                 ByteRle.AddBytes(destination.Slice(produced, count),
                     _code.AsSpan(_position, count));
                 _position += count;

@@ -217,7 +217,7 @@ internal static class DiffHeaderReader
         // and has a fixed upper bound as well. Example: with newSize 1,000 the first limit is
         // 4,195,304.
         if (stepMemSize > CheckedAdd(newSize, 1024 * 1024 * 4) ||
-            stepMemSize > CheckedAdd(uncompressedSize, 1024 * 1024 * 4) || stepMemSize > 0x7FFFFFC7)
+            stepMemSize > CheckedAdd(uncompressedSize, 1024 * 1024 * 4) || stepMemSize > Array.MaxLength)
             throw new InvalidDataException("HDIFFSF20 step memory size is invalid.");
         // As in HDIFF13, each cover needs at least 3 bytes of step data.
         if (coverCount > 0 && (uncompressedSize < 3 || coverCount > uncompressedSize / 3))
