@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO.Compression;
-using System.Numerics;
-using System.Runtime.CompilerServices;
 using Starward.HPatch.IO;
 
 namespace Starward.HPatch.Algorithms;

@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Concurrent;
-using Starward.HPatch.Algorithms;
 
 namespace Starward.HPatch.IO;
 
